@@ -34,8 +34,9 @@ static class Play {
 			MonoBehaviour.frame ();
 			foreach (var o in GameObject.all) {
 				var body = o.GetComponent<Rigidbody> ();
+				var emitter = o.particleEmitter;
 				var sound = o.GetComponent<AudioSource> ();
-				Console.WriteLine (o.name + (o.activeSelf ? "" : " hidden") + " " + o.transform.position + (body ? " spin " + body.angularVelocity + (body.asleep ? " asleep" : "") : "") + (o.particleEmitter && o.particleEmitter.emit ? " emitting" : "") + (sound && sound.played ? " played" : ""));
+				Console.WriteLine (o.name + (o.activeSelf ? "" : " hidden") + " " + o.transform.position + (body ? " spin " + body.angularVelocity + (body.asleep ? " asleep" : "") : "") + (emitter && emitter.emit ? " emitting" : "") + (sound && sound.played ? " played" : ""));
 			}
 		}
 	}
