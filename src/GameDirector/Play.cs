@@ -6,6 +6,7 @@ static class Play {
 	static void Main () {
 		var gameOver = new GameObject ("GameOver");
 		var gameClear = new GameObject ("GameClear");
+		new GameObject ("Stage").AddComponent<StageAction> ().gameClear = gameClear;
 		var spark = new GameObject ("Spark");
 		spark.AddComponent<ParticleEmitter> ();
 		for (int i = 1; i <= 3; i++) {
@@ -22,7 +23,6 @@ static class Play {
 		var ralvatia = new GameObject ("Ralvatia");
 		ralvatia.AddComponent<Rigidbody> ();
 		ralvatia.AddComponent<RalvatiaTimer> ();
-		new GameObject ("Stage").AddComponent<StageAction> ().gameClear = gameClear;
 		MonoBehaviour.frame ();
 		string line;
 		while ((line = Console.ReadLine ()) != null) {

@@ -41,6 +41,7 @@ namespace UnityEngine {
 		static List<MonoBehaviour> shown () => GameObject.all.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 		public static void frame () {
 			time += Time.deltaTime;
+			foreach (var b in shown ().Where (b => !b.started)) call (b, "Awake");
 			foreach (var b in shown ().Where (b => !b.started)) { b.started = true; call (b, "Start"); }
 			foreach (var b in shown ()) call (b, "Update");
 			foreach (var i in invokes.Where (i => i.due <= time).ToList ()) { invokes.Remove (i); call (i.behaviour, i.method); }

@@ -4,7 +4,7 @@ public class GoalAction : MonoBehaviour {
 	private GameObject gameClear;
 	public GameObject spark;
 	// Use this for initialization
-	void Start () {
+	void Awake () {
 		gameClear = GameObject.Find("GameClear");
 	}
 	
