@@ -12,7 +12,7 @@ static class Play {
 		for (int i = 1; i <= 3; i++) {
 			var goal = new GameObject ("Goal" + i);
 			goal.transform.position = new Vector3 (i, 0, 10);
-			goal.AddComponent<AudioSource> ();
+			goal.AddComponent<AudioSource> ().clip = new AudioClip ();
 			goal.AddComponent<GoalAction> ().spark = spark;
 		}
 		for (int i = 1; i <= 3; i++) {

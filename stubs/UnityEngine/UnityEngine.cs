@@ -58,9 +58,12 @@ namespace UnityEngine {
 		public void WakeUp () { asleep = false; }
 	}
 	public class ParticleEmitter : Component { public bool emit; }
+	public class AudioClip : Object {}
 	public class AudioSource : Component {
+		public AudioClip clip;
 		public bool played;
-		public void Play () { played = true; }
+		public void Play () { played = gameObject.activeSelf; }
+		public static void PlayClipAtPoint (AudioClip clip, Vector3 position) { var a = new GameObject ("One shot audio").AddComponent<AudioSource> (); a.transform.position = position; a.clip = clip; a.Play (); }
 	}
 	public class Collision { public GameObject gameObject; }
 	public static class Input {

@@ -27,7 +27,7 @@ public class GoalAction : MonoBehaviour {
 				spark.particleEmitter.emit = true;
 				spark.transform.position = this.gameObject.transform.position;
 				Invoke ("disableSpark" ,1);
-				audio.Play ();
+				AudioSource.PlayClipAtPoint (audio.clip, transform.position);
 			}
 			bool noGoal = false;
 			string goalObjectName = string.Empty;
