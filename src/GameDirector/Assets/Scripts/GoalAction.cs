@@ -30,13 +30,11 @@ public class GoalAction : MonoBehaviour {
 				AudioSource.PlayClipAtPoint (audio.clip, transform.position);
 			}
 			bool noGoal = false;
-			string goalObjectName = string.Empty;
 			for(int i=0;i<3;i++){
 				string name = "Goal" + (i+1);
 				GameObject goal = GameObject.Find(name);
 				if(goal && goal.activeSelf == isPlaying){
 					noGoal = true;
-					goalObjectName += name;
 				}
 			}
 			if(noGoal==false){
