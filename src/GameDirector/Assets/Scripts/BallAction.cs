@@ -12,8 +12,7 @@ public class BallAction : MonoBehaviour {
 	void Update () {
 		// ゲームオーバーでなく、かつ各軸方向への入力があった場合、入力された方向に力を加える
 		{
-		bool	isPlaying = true;
-		if(gameOver==null || gameOver.activeSelf != isPlaying){
+		if(gameOver==null || !gameOver.activeSelf){
 			float x = Input.GetAxis ("Horizontal")*Time.deltaTime*power;
 			float z = Input.GetAxis ("Vertical")*Time.deltaTime*power;
 			rigidbody.AddTorque(    z, 0.0f, -x);

@@ -18,7 +18,6 @@ public class GoalAction : MonoBehaviour {
 	}
 	//衝突判定
 	void OnCollisionEnter(Collision theCollision){
-		bool isPlaying = true;
 		if( theCollision.gameObject.name =="Ball1" || theCollision.gameObject.name == "Ball2" || theCollision.gameObject.name == "Ball3" ){
 			// このゲームオブジェクトを、非アクティブ化する
 			gameObject.SetActive(false);
@@ -33,7 +32,7 @@ public class GoalAction : MonoBehaviour {
 			for(int i=0;i<3;i++){
 				string name = "Goal" + (i+1);
 				GameObject goal = GameObject.Find(name);
-				if(goal && goal.activeSelf == isPlaying){
+				if(goal && goal.activeSelf){
 					noGoal = true;
 				}
 			}
