@@ -28,21 +28,21 @@ public class GoalAction : MonoBehaviour {
 				Invoke ("disableSpark" ,1);
 				AudioSource.PlayClipAtPoint (audio.clip, transform.position);
 			}
-			bool noGoal = false;
+			bool goalLeft = false;
 			for(int i=0;i<3;i++){
 				string name = "Goal" + (i+1);
 				GameObject goal = GameObject.Find(name);
 				if(goal && goal.activeSelf){
-					noGoal = true;
+					goalLeft = true;
 				}
 			}
-			if(noGoal==false){
+			if(goalLeft==false){
 				Debug.Log ("Goal");
 				gameClear.SetActive(true);
 			}	
 			
 			if(gameClear){
-				gameClear.SetActive(!noGoal);
+				gameClear.SetActive(!goalLeft);
 			}
 		
 		}		
